@@ -36,15 +36,16 @@ namespace Plugin.Extension.Tests
         public void LevelsRouteToFrontLog()
         {
             var error = new InvalidOperationException("printer offline");
+            var fatal = new InvalidOperationException("drawer jammed");
             var lines = FrontLog(log =>
             {
                 log.Error(error, "failed");
                 log.Error("failed plainly");
                 log.Warning("warned");
-                log.Fatal(new InvalidOperationException("dropped"), "fatal");
+                log.Fatal(fatal, "fatal");
                 log.Verbose("verbose");
             });
-            Assert.Equal(new[] { "ERROR failed", error.ToString(), "ERROR failed plainly", "WARN warned", "WARN fatal", "WARN verbose" }, lines);
+            Assert.Equal(new[] { "ERROR failed", error.ToString(), "ERROR failed plainly", "WARN warned", "ERROR fatal", fatal.ToString(), "INFO verbose" }, lines);
         }
 
         [Fact]

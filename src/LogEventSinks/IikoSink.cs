@@ -19,13 +19,12 @@ namespace Plugin.Extension.LogEventSinks
             // Rendering here fills the template's property values into plain text, since the front
             // log takes only strings.
             string msg = logEvent.RenderMessage(_formatProvider);
-            // Only Error events carry their exception across; Fatal, Debug and Verbose fall
-            // through to Warn, and their exceptions are dropped.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // Error and Fatal events carry their exception across; Debug and Verbose go to Info.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
                 PluginContext.Log.Error(msg, logEvent.Exception);
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
                 PluginContext.Log.Error(msg);
-            else if (logEvent.Level == LogEventLevel.Information)
+            else if (logEvent.Level <= LogEventLevel.Information)
                 PluginContext.Log.Info(msg);
             else
                 PluginContext.Log.Warn(msg);
