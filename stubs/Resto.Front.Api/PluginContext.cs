@@ -12,11 +12,29 @@ namespace Resto.Front.Api
 
     public class FrontLog
     {
-        public void Error(string message) => Write("ERROR", message);
-        public void Error(string message, Exception exception) => Write("ERROR", message + Environment.NewLine + exception);
-        public void Info(string message) => Write("INFO", message);
-        public void Warn(string message) => Write("WARN", message);
+        public void Error(string message)
+        {
+            Write("ERROR", message);
+        }
 
-        private static void Write(string level, string message) => Console.WriteLine(level + " " + message);
+        public void Error(string message, Exception exception)
+        {
+            Write("ERROR", message + Environment.NewLine + exception);
+        }
+
+        public void Info(string message)
+        {
+            Write("INFO", message);
+        }
+
+        public void Warn(string message)
+        {
+            Write("WARN", message);
+        }
+
+        private static void Write(string level, string message)
+        {
+            Console.WriteLine(level + " " + message);
+        }
     }
 }
